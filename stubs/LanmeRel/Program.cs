@@ -107,7 +107,7 @@ byte[] LoginAck(byte[] login)
     reply.Write((byte)(programName.Length / 2));
     reply.Write(programName);
     reply.Write(new byte[] { 1, 0, 0, 0 });
-    // ENVCHANGE: the SQL collation (Latin1_General, case-insensitive).
+    // ENVCHANGE: the SQL collation, SQL_Latin1_General_CP1_CI_AS.
     reply.Write(new byte[] { 0xE3, 8, 0, 7, 5, 0x09, 0x04, 0xD0, 0x00, 0x34, 0 });
     reply.Write(Done(0));
     return ((MemoryStream)reply.BaseStream).ToArray();
@@ -157,7 +157,7 @@ byte[] Call(byte[] rpc)
 
 byte[] Result(string[] columns, IEnumerable<string[]> rows)
 {
-    var reply = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
+    var reply = new BinaryWriter(new MemoryStream());
     reply.Write((byte)0x81);
     reply.Write((ushort)columns.Length);
     foreach (string column in columns)
